@@ -1,0 +1,10 @@
+namespace evvevo
+{
+    class Program
+    {
+        static void Main()
+        {
+            new Synch().start();
+        }
+    }
+}
