@@ -7,12 +7,12 @@ namespace seldetra
 {
     static class init
     {
-        public static void setstartup(bool x)
+        public static void setstartup(bool enabled)
         {
             RegistryKey key =
                Registry.CurrentUser.OpenSubKey
                    ("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            if (x)
+            if (enabled)
                 key.SetValue(@"ZENLELIX_Synch", "D:\\xampp\\htdocs\\zenlelix-2019\\startup.exe");
             else
                 key.DeleteValue(@"ZENLELIX_Synch", false);
